@@ -15,6 +15,7 @@ namespace MonitoringGaldevio
         [STAThread]
         static void Main()
         {
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             string procName = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
