@@ -56,6 +56,7 @@ public class class1
             }
         }
         catch (Exception){ }
+        finally { reader.Close(); }
     }
 
     public string outSrv
