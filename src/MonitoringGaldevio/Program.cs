@@ -43,8 +43,7 @@ namespace MonitoringGaldevio
         static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
             string resName = System.Windows.Forms.Application.ProductName + ".";
-            string Temp = args.Name.ToString();
-            string[] strDLLName = Temp.Split(new char[] { ',' });
+            string[] strDLLName = args.Name.Split(new char[] { ',' });
             string _ResourceName = resName + strDLLName[0] + ".dll";
             Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
             System.IO.Stream stream = thisExe.GetManifestResourceStream(_ResourceName);
